@@ -1,0 +1,16 @@
+using DAL.OnlineRecruitment.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Metadata;
+
+#nullable disable
+
+namespace Migrations.OnlineRecruitment.Migrations
+{
+    [DbContext(typeof(OnlineRecruitmentContext))]
+    [Migration("20251123132553_RecRecruitEmployee")]
+    public partial class RecRecruitEmployee : Migration
+    {
+    }
+}

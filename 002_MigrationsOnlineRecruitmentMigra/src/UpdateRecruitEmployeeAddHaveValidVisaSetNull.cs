@@ -1,0 +1,16 @@
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+namespace Migrations.OnlineRecruitment.Migrations
+{
+    using DAL.OnlineRecruitment.ApplicationContext;
+    using Microsoft.EntityFrameworkCore;
+    using Microsoft.EntityFrameworkCore.Infrastructure;
+    using Microsoft.EntityFrameworkCore.Migrations;
+    using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+    /// <inheritdoc />
+    [DbContext(typeof(OnlineRecruitmentContext))]
+    [Migration("20260513113820_UpdateRecruitEmployeeAddHaveValidVisaSetNull")]
+    public partial class UpdateRecruitEmployeeAddHaveValidVisaSetNull : Migration
+    {
+    }
+}
