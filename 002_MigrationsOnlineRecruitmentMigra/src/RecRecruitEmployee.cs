@@ -12,5 +12,10 @@ namespace Migrations.OnlineRecruitment.Migrations
     [Migration("20251123132553_RecRecruitEmployee")]
     public partial class RecRecruitEmployee : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.Sql(InsertQuery.GetInsertQueryRecruitEmployeeSetPropAllowNull(), false);
+        }
     }
 }

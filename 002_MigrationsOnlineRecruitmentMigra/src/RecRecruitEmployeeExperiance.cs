@@ -10,5 +10,10 @@ namespace Migrations.OnlineRecruitment.Migrations
     [Migration("20251123153610_RecRecruitEmployeeExperiance")]
     public partial class RecRecruitEmployeeExperiance : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.Sql(InsertQuery.GetInsertQueryRecruitEmployeeExperianceCompanyDomainCodeNull(), false);
+        }
     }
 }

@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.OnlineRecruitment.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(OnlineRecruitmentContext))]
-    [Migration("20260513092308_UpdateRecruitEmployeeAbilityWorkInCountry")]
     public partial class UpdateRecruitEmployeeAbilityWorkInCountry : Migration
     {
         /// <inheritdoc />

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.OnlineRecruitment.Migrations
 {
-    [DbContext(typeof(OnlineRecruitmentContext))]
-    [Migration("20260429134046_UpdateRecruitEmployeeAddHaveValidVisa")]
     public partial class UpdateRecruitEmployeeAddHaveValidVisa : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

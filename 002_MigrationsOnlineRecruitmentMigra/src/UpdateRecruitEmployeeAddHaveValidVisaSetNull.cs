@@ -8,8 +8,6 @@ namespace Migrations.OnlineRecruitment.Migrations
     using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
     /// <inheritdoc />
-    [DbContext(typeof(OnlineRecruitmentContext))]
-    [Migration("20260513113820_UpdateRecruitEmployeeAddHaveValidVisaSetNull")]
     public partial class UpdateRecruitEmployeeAddHaveValidVisaSetNull : Migration
     {
     }
