@@ -54,6 +54,17 @@ public class MigrationTests
     }
 
     [Fact]
+    public void DownRestoresTheForeignKeysUnderTheNamesUpDrops()
+    {
+        var up = Script("20251123153610_RecRecruitEmployeeExperiance", "20251204122027_RecPersonalInterviewStage");
+        var down = Script("20251204122027_RecPersonalInterviewStage", "20251123153610_RecRecruitEmployeeExperiance");
+
+        var dropped = Regex.Matches(up, @"DROP CONSTRAINT \[(FK_\w+)\]").Select(m => m.Groups[1].Value).Order();
+        var added = Regex.Matches(down, @"ADD CONSTRAINT \[(FK_\w+)\] FOREIGN KEY").Select(m => m.Groups[1].Value).Order();
+        Assert.Equal(dropped, added);
+    }
+
+    [Fact]
     public void TheFirstMigrationsCannotBeReverted() =>
         Assert.Throws<NotSupportedException>(() => Script("20251123153610_RecRecruitEmployeeExperiance", "0"));
 }

@@ -181,7 +181,7 @@ namespace Migrations.OnlineRecruitment.Migrations
 
             // Rollback leaves JournalId pointing at dc_Journal.Id with NoAction on delete.
             migrationBuilder.AddForeignKey(
-                name: "FK_dc_JournalMessage_dc_Journal_JournalAssessment_dc_Journal_JournalAssessment_JournalId",
+                name: "FK_dc_JournalMessage_dc_Journal_JournalAssessment_JournalId",
                 table: "dc_JournalMessage_dc_Journal_JournalAssessment",
                 column: "JournalId",
                 principalTable: "dc_Journal",
